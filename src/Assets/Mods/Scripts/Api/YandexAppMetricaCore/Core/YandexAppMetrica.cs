@@ -1,0 +1,3 @@
+using System.Runtime.CompilerServices;
+
+public delegate void ConfigUpdateHandler (YandexAppMetricaConfig config);

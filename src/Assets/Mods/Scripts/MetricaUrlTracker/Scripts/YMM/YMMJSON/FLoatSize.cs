@@ -1,0 +1,10 @@
+using System;
+
+namespace YMMJSONUtils
+{
+	public enum FloatSize
+	{
+		Double,
+		Single
+	}
+}
