@@ -1,13 +1,13 @@
 using UnityEngine;
 
 public class IngameTutorialStateChanger:MonoBehaviour{
-	public IngameTutorial.IngameTutorialTypes type;
+	public OldIngameTutorialTypes type;
 	public IngameTutorialState state;
 
 	public virtual void OnTriggerEnter2D(Collider2D other){
 		if(other.gameObject == Singleton<PlayerController>.Instance.gameObject){
 			if(state == IngameTutorialState.FINISHED){
-				IngameTutorialEvents.FinishTutorial.Call(type);
+				OldIngameTutorial.FinishTutorial(type);
 			}
 		}
 	}

@@ -98,12 +98,15 @@ public class OldIngameTutorial : EventBehaviour
 
 	IngameTutorialState GetKeyNonStatic(OldIngameTutorialTypes key)
 	{
-		return IngameTutorialState.FINISHED;
+		IngameTutorialState state;
+		if (keys.TryGetValue(key, out state))
+			return state;
+		return PlayerPrefs.GetInt(key.ToString()) == 1 ? IngameTutorialState.FINISHED : IngameTutorialState.NOT_STARTED;
 	}
 
 	public static IngameTutorialState GetKey(OldIngameTutorialTypes key)
 	{
-		return IngameTutorialState.FINISHED;
+		return instance.GetKeyNonStatic(key);
 	}
 
     public static void StartTutorial(OldIngameTutorialTypes key)
@@ -267,6 +270,7 @@ public class OldIngameTutorial : EventBehaviour
         inventoryArrow.gameObject.SetActive(false);
 
         text.StartReverseScale();
+        Invoke("FinishTutorialDelayed", 0.5f);
 
 		return true;
 	}

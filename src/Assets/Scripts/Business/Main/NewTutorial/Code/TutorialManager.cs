@@ -23,7 +23,7 @@ public enum TutorialTypes
 }
 
 [Serializable]
-public enum TutorialState
+public enum IngameTutorialState
 {
     NOT_STARTED = 0,
     STARTED,

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BeaconFlagBehaviour : MonoBehaviour
+{
+    public GameObject Parent;
+}

@@ -1,0 +1,4 @@
+public class DeathContoller : Singleton<DeathContoller>
+{
+    public bool IsAlive = true;
+}

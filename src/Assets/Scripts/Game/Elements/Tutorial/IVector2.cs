@@ -1,0 +1,5 @@
+[System.Serializable]
+public struct IVector2
+{
+    public int x, y;
+}

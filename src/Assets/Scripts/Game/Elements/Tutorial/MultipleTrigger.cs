@@ -1,0 +1,4 @@
+public class MultipleTrigger : Singleton<MultipleTrigger>
+{
+    public bool isShowed;
+}

@@ -1,0 +1,2 @@
+// Stand-in for the AppMetrica plug-in's config, the parameter of ConfigUpdateHandler.
+public struct YandexAppMetricaConfig { }
