@@ -113,6 +113,10 @@ public class TutorialTests
         TutorialController.FinishTutorial(TutorialTypes.GO_SELL_ITEM);
         scene.sleep.WakeUp();
         Assert.False(scene.table.animator.GetBool("Show"));
+
+        Object.Destroy(scene.table.gameObject);
+        scene.sleep.WakeUp();
+        scene.dog.GetComponent<DogBehaviour>().State = MovementState.IDLE;
     }
 
     [Fact]

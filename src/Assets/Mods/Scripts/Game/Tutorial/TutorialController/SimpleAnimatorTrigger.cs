@@ -12,6 +12,12 @@ public class SimpleAnimatorTrigger : MonoBehaviour
         DogBehaviour.OnStateChange += DogBehaviourOnOnStateChange;
     }
 
+    void OnDestroy()
+    {
+        SleepController.OnWakeUp -= SleepControllerOnOnWakeUp;
+        DogBehaviour.OnStateChange -= DogBehaviourOnOnStateChange;
+    }
+
     public virtual void OnTriggerEnter2D(Collider2D other)
     {
         wasTriggered = true;
