@@ -3,7 +3,7 @@ using UnityEngine;
 public class IngameTutorialScreenArrow : MonoBehaviour {
 	private Transform target;
 	public float range;
-	Rigidbody2D dogTransform;
+	Rigidbody2D dogRigidbody;
 	RectTransform rectTransform;
 	public RectTransform canvas ;
 	public Camera camera;
@@ -11,8 +11,8 @@ public class IngameTutorialScreenArrow : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		if (dogTransform==null)
-			dogTransform=Singleton<PlayerController>.Instance.rigidbody2D;
+		if (dogRigidbody==null)
+			dogRigidbody=Singleton<PlayerController>.Instance.rigidbody2D;
 		if (rectTransform == null)
 			rectTransform = GetComponent<RectTransform>();
 	}
@@ -34,11 +34,11 @@ public class IngameTutorialScreenArrow : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void LateUpdate () {
-		if (target!=null && dogTransform!=null){
+		if (target!=null && dogRigidbody!=null){
 			pos = DogBehaviour.DOG_POS_IN_CURRENT_FRAME + (target.position- DogBehaviour.DOG_POS_IN_CURRENT_FRAME).normalized*range;
 			transform.position = pos;
-			float angle = Vector3.Angle(pos-(Vector3)dogTransform.worldCenterOfMass,Vector3.right);
-			if (Vector2.Angle(pos-(Vector3)dogTransform.worldCenterOfMass,new Vector2(0,-1))<90)
+			float angle = Vector3.Angle(pos-(Vector3)dogRigidbody.worldCenterOfMass,Vector3.right);
+			if (Vector2.Angle(pos-(Vector3)dogRigidbody.worldCenterOfMass,new Vector2(0,-1))<90)
 				angle=-angle;
 			rectTransform.localRotation = Quaternion.Euler(0,0,angle);
 		}

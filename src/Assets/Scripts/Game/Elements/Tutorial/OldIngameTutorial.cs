@@ -113,7 +113,7 @@ public class OldIngameTutorial : EventBehaviour
     {
         if (instance != null)
         {
-            instance.StartTutorialNS(key);
+            instance.StartTutorialNonStatic(key);
         }
     }
 
@@ -124,7 +124,7 @@ public class OldIngameTutorial : EventBehaviour
         }
     }
 
-	void StartTutorialNS(OldIngameTutorialTypes key)
+	void StartTutorialNonStatic(OldIngameTutorialTypes key)
 	{
         if (currentTutorial != null)
         {
@@ -202,11 +202,11 @@ public class OldIngameTutorial : EventBehaviour
     {
         if (instance != null)
         {
-            instance.ResetTutorialST(key);
+            instance.ResetTutorialNonStatic(key);
         }
     }
 
-	void ResetTutorialST(OldIngameTutorialTypes key)
+	void ResetTutorialNonStatic(OldIngameTutorialTypes key)
 	{
         
 		if (currentTutorial == null || currentTutorial.type != key || GetKey (key) == IngameTutorialState.FINISHED)
@@ -238,10 +238,10 @@ public class OldIngameTutorial : EventBehaviour
         if (instance == null)
             return false;
 
-        return instance.FinishTutorialST(type);
+        return instance.FinishTutorialNonStatic(type);
     }
 
-	bool FinishTutorialST(OldIngameTutorialTypes key)
+	bool FinishTutorialNonStatic(OldIngameTutorialTypes key)
 	{
         
         if (currentTutorial == null)
