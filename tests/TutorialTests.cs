@@ -62,7 +62,7 @@ public class TutorialTests
         var window = Scene.Make<FrameTutorialWindow>().gameObject;
         window.SetActive(false);
         window.SetActive(true);
-        Assert.Equal(new Color(0, 0, 0, 0), scene.text.text.color);
+        Assert.Equal(Color.clear, scene.text.text.color);
         window.SetActive(false);
         Assert.Equal(Color.white, scene.text.text.color);
 

@@ -64,7 +64,7 @@ public class OldIngameTutorial : EventBehaviour
     public virtual void OnFrameTutorialShow(UIEvents.OnWindowShow e)
     {
         if (e.type is FrameTutorialWindow) {
-            text.text.color = new Color(0,0,0,0);
+            text.text.color = Color.clear;
         }   
     }
 
@@ -157,7 +157,7 @@ public class OldIngameTutorial : EventBehaviour
 			
             if (FrameTutorialWindow.Instance != null && FrameTutorialWindow.Instance.gameObject.activeInHierarchy)
             {
-                text.text.color = new Color(0, 0, 0, 0);
+                text.text.color = Color.clear;
             }
         }
 

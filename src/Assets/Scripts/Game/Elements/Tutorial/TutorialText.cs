@@ -13,7 +13,7 @@ public class TutorialText : MonoBehaviour
 
     public void StartReverseScale()
     {
-        transform.localScale = Vector3.one * 0;
+        transform.localScale = Vector3.zero;
         gameObject.SetActive(false);
     }
 }
